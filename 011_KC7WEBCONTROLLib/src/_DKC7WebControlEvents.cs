@@ -1,0 +1,39 @@
+namespace KC7WEBCONTROLLib
+{
+  using System;
+  using System.Runtime.InteropServices;
+  
+  
+  /// <summary>
+  /// COM dispatch source interface; DispIds must match the control's type library, since events are
+  /// delivered by IDispatch::Invoke with these ids, not by vtable order.
+  /// </summary>
+  [ComImport()]
+  [Guid("ECB22D97-3A0E-48B6-AB18-21E474C597C3")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+  [TypeLibType(((short)(4096)))]
+  public interface _DKC7WebControlEvents
+  {
+    
+    [DispId(1)]
+    void EventSignButton(short nCh);
+    
+    [DispId(2)]
+    void EventPinpad(short nType, [MarshalAs(UnmanagedType.BStr)] string sData);
+    
+    [DispId(3)]
+    void EventPadStatus(short nCh);
+  }
+  
+  /// <summary>
+  /// Delegate signatures must match the interface methods so event sinks can forward calls.
+  /// </summary>
+  [ComVisible(false)]
+  public delegate void _DKC7WebControlEvents_EventSignButtonEventHandler(short nCh);
+
+  [ComVisible(false)]
+  public delegate void _DKC7WebControlEvents_EventPinpadEventHandler(short nType, [MarshalAs(UnmanagedType.BStr)] string sData);
+
+  [ComVisible(false)]
+  public delegate void _DKC7WebControlEvents_EventPadStatusEventHandler(short nCh);
+}
