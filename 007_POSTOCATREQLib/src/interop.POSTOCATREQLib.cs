@@ -125,4 +125,50 @@ namespace POSTOCATREQLib {
                     [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] 
                     string Cancel);
     }
+    
+    /// <summary>
+    /// Event source interface of the control; it declares no events, so the sink helper and the
+    /// multicaster implement no members.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
+    [System.Runtime.InteropServices.GuidAttribute("863D2145-C990-4F09-8CF8-2FF299039AB0")]
+    public interface _DPosToCatReqEvents {
+    }
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DPosToCatReqEvents), typeof(_DPosToCatReqEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _DPosToCatReqEvents_Event {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("79129B28-E88A-4A3C-B49B-D8B948C2CA0B")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(PosToCatReqClass))]
+    public interface PosToCatReq : _DPosToCatReq, _DPosToCatReqEvents_Event {
+    }
+    
+    internal sealed partial class _DPosToCatReqEvents_EventProvider {
+        
+        /// <summary>
+        /// Unadvises every sink and releases the connection point; Dispose calls it.
+        /// </summary>
+        private void Destruct() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((m_ConnectionPoint != null)) {
+                    foreach (_DPosToCatReqEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+    }
 }

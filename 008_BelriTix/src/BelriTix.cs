@@ -107,4 +107,52 @@ namespace BelriTix
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string CreditProcess([MarshalAs(UnmanagedType.LPWStr)] string strPort_1, [MarshalAs(UnmanagedType.LPWStr)] string strReqType_2, [MarshalAs(UnmanagedType.LPWStr)] string strInstallmentPeriod_2, [MarshalAs(UnmanagedType.LPWStr)] string strTransType_2, [MarshalAs(UnmanagedType.LPWStr)] string strPhoneNumber_11, [MarshalAs(UnmanagedType.LPWStr)] string strTransAmount_9, [MarshalAs(UnmanagedType.LPWStr)] string strOriAuthNumber_12, [MarshalAs(UnmanagedType.LPWStr)] string strOriAuthDate_8, [MarshalAs(UnmanagedType.LPWStr)] string strBusinessNumber_10, [MarshalAs(UnmanagedType.LPWStr)] string strCancelReason_1);
   }
+
+  /// <summary>
+  /// Event source interface of the control; it declares no events, so the sink helper and the
+  /// multicaster implement no members.
+  /// </summary>
+  [ComImport, Guid("A05E947B-E9F2-48A4-8233-53DDE34E7AD8"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+  public interface _DFDK_Module_OCX_SecuritySafeModeEvents
+  {
+  }
+
+  [ComEventInterface(typeof(_DFDK_Module_OCX_SecuritySafeModeEvents), typeof(_DFDK_Module_OCX_SecuritySafeModeEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+  public interface _DFDK_Module_OCX_SecuritySafeModeEvents_Event
+  {
+  }
+
+  [ComImport, Guid("2814231A-88B8-49D0-B831-804BC4002EF3"), CoClass(typeof(ZALRAVIK_Module_OCX_SecuritySafeModeClass))]
+  public interface ZALRAVIK_Module_OCX_SecuritySafeMode : _DFDK_Module_OCX_SecuritySafeMode, _DFDK_Module_OCX_SecuritySafeModeEvents_Event
+  {
+  }
+
+  sealed partial class _DFDK_Module_OCX_SecuritySafeModeEvents_EventProvider
+  {
+    /// <summary>
+    /// Unadvises every sink and releases the connection point; Dispose calls it directly.
+    /// </summary>
+    public void Finalize()
+    {
+      System.Threading.Monitor.Enter(this);
+      try
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (_DFDK_Module_OCX_SecuritySafeModeEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+          {
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          }
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+        }
+      }
+      catch (Exception)
+      {
+      }
+      finally
+      {
+        System.Threading.Monitor.Exit(this);
+      }
+    }
+  }
 }

@@ -14,6 +14,23 @@ namespace KC7WEBCONTROLLib
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     public class KC7WebControlClass : _DKC7WebControl, KC7WebControl, _DKC7WebControlEvents_Event
     {
+        public virtual extern event _DKC7WebControlEvents_EventSignButtonEventHandler EventSignButton;
+
+        public virtual extern event _DKC7WebControlEvents_EventPinpadEventHandler EventPinpad;
+
+        public virtual extern event _DKC7WebControlEvents_EventPadStatusEventHandler EventPadStatus;
+
+        [DispId(1)]
+        public virtual extern int flagConnected
+        {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            get;
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            set;
+        }
+
         /// <summary>
         /// PreserveSig keeps the native return value as the int result instead of turning failure
         /// HRESULTs into exceptions, so callers must check the returned code.

@@ -13,6 +13,17 @@ namespace KC7WEBCONTROLLib
     [Guid("9CCC435D-916F-4E43-834E-F7996C24B2E3")]
     public interface _DKC7WebControl
     {
+        [DispId(1)]
+        int flagConnected
+        {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            get;
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [DispId(1)]
+            set;
+        }
+
         /// <summary>
         /// DispIds start at 2 and run in sequence to 28; keep each one matched to the same method
         /// in KC7WebControlClass, or calls reach the wrong member.

@@ -36,4 +36,26 @@ namespace KC7WEBCONTROLLib
 
   [ComVisible(false)]
   public delegate void _DKC7WebControlEvents_EventPadStatusEventHandler(short nCh);
+
+  /// <summary>
+  /// The control's events as .NET events on KC7WebControl; the Ax wrapper does not use them, it
+  /// connects its own multicaster to _DKC7WebControlEvents.
+  /// </summary>
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  [ComVisible(false)]
+  public interface _DKC7WebControlEvents_Event
+  {
+    event _DKC7WebControlEvents_EventSignButtonEventHandler EventSignButton;
+
+    event _DKC7WebControlEvents_EventPinpadEventHandler EventPinpad;
+
+    event _DKC7WebControlEvents_EventPadStatusEventHandler EventPadStatus;
+  }
+
+  [ComImport()]
+  [Guid("9CCC435D-916F-4E43-834E-F7996C24B2E3")]
+  [CoClass(typeof(KC7WebControlClass))]
+  public interface KC7WebControl : _DKC7WebControl, _DKC7WebControlEvents_Event
+  {
+  }
 }

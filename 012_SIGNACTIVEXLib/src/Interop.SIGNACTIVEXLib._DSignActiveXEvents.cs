@@ -58,4 +58,66 @@ namespace SIGNACTIVEXLib
         [DispId(3)]
         void EventPadStatus(short nCh);
     }
+
+    /// <summary>
+    /// _DSignActiveXEvents Events
+    /// </summary>
+    [ComEventInterface(typeof(_DSignActiveXEvents), typeof(_DSignActiveXEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DSignActiveXEvents_Event
+    {
+        event _DSignActiveXEvents_EventSignButtonEventHandler EventSignButton;
+
+        event _DSignActiveXEvents_EventPinpadEventHandler EventPinpad;
+
+        event _DSignActiveXEvents_EventPadStatusEventHandler EventPadStatus;
+    }
+
+    internal sealed partial class _DSignActiveXEvents_EventProvider
+    {
+        event _DSignActiveXEvents_EventSignButtonEventHandler _DSignActiveXEvents_Event.EventSignButton
+        {
+            add { add_EventSignButton(value); }
+            remove { remove_EventSignButton(value); }
+        }
+
+        event _DSignActiveXEvents_EventPinpadEventHandler _DSignActiveXEvents_Event.EventPinpad
+        {
+            add { add_EventPinpad(value); }
+            remove { remove_EventPinpad(value); }
+        }
+
+        event _DSignActiveXEvents_EventPadStatusEventHandler _DSignActiveXEvents_Event.EventPadStatus
+        {
+            add { add_EventPadStatus(value); }
+            remove { remove_EventPadStatus(value); }
+        }
+
+        /// <summary>
+        /// Unadvises every sink and releases the connection point; Dispose calls it directly.
+        /// </summary>
+        public void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_DSignActiveXEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+    }
 }

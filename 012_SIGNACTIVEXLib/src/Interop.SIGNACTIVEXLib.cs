@@ -80,6 +80,12 @@ namespace SIGNACTIVEXLib
     public class SignActiveXClass : _DSignActiveX, SignActiveX, _DSignActiveXEvents_Event
     {
         
+        public virtual extern event _DSignActiveXEvents_EventSignButtonEventHandler EventSignButton;
+        
+        public virtual extern event _DSignActiveXEvents_EventPinpadEventHandler EventPinpad;
+        
+        public virtual extern event _DSignActiveXEvents_EventPadStatusEventHandler EventPadStatus;
+        
         /// <summary>
         /// PreserveSig returns the control's raw status instead of throwing on failure, so callers
         /// must check the integer returned by each call.
@@ -208,5 +214,10 @@ namespace SIGNACTIVEXLib
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(-552)]
         public virtual extern void AboutBox();
+    }
+    
+    [ComImport, Guid("8F4F2131-8305-47EC-8DBE-FA87CBAC08B0"), CoClass(typeof(SignActiveXClass))]
+    public interface SignActiveX : _DSignActiveX, _DSignActiveXEvents_Event
+    {
     }
 }
