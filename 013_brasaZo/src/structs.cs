@@ -76,9 +76,8 @@ namespace brasaZo
 
 		public override string ToString()
 		{
-			// Aggregate with no seed throws on an empty list, so an empty (non-null) list makes
-			// ToString fail, while a null list prints as empty brackets.
-			string list_str = this.list == null ? null : this.list.Aggregate((x, y) => x + ", " + y);
+			// A null or empty list prints as empty brackets.
+			string list_str = this.list == null ? null : string.Join(", ", this.list);
 
 			string paper_source_list_str = string.Empty;
 
@@ -115,9 +114,8 @@ namespace brasaZo
 
 		public override string ToString()
 		{
-			// Aggregate throws when paper_source_list is empty, so a printer with no trays breaks
-			// both this and the response ToString that calls it.
-			return string.Format("{0} : {1}", this.printer_name, this.paper_source_list.Aggregate((x, y) => x + ", " + y));
+			// A printer with no trays prints with nothing after the colon.
+			return string.Format("{0} : {1}", this.printer_name, string.Join(", ", this.paper_source_list));
 		}
 	}
 
