@@ -61,8 +61,8 @@ namespace ixroNex
 
         public override string ToString()
         {
-            return $"Respone_Cancel : req_id = {this.req_id}" +
-                   $"result = {this.result}" + $"result_msg = {this.result_msg}";
+            return $"Response : req_id = {this.req_id}, " +
+                   $"result = {this.result}, " + $"result_msg = {this.result_msg}";
         }
     }
 
@@ -266,7 +266,7 @@ namespace ixroNex
         private string StringListToString(string[] list)
         {
             if (list == null) return null;
-            return list.Aggregate((x, y) => $"{x}, {y}");
+            return string.Join(", ", list);
         }
     }
 }
