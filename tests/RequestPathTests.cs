@@ -16,7 +16,7 @@ namespace brasaZo.Tests
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "brasaZo.Tests." + Guid.NewGuid().ToString("N"));
 
-        public RequestPathTests(MainFormFixture main)
+        public RequestPathTests()
         {
             Directory.CreateDirectory(_dir);
         }

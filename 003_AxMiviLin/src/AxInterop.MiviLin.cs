@@ -66,7 +66,6 @@ namespace AxMiviLin
         }
     }
 
-
     /// <summary>
     /// No class interface is generated, so COM sees only the events interface.
     /// </summary>
