@@ -187,8 +187,9 @@ namespace brasaZo
 			try
 			{
 				req = JsonConvert.DeserializeObject<cls_websocket_Request>(message);
-				LogManager.LogInfo(String.Format("cls_websocket_Handler : /{0} {1} {2}", path, sessionId, req.ToString()));
-				ReceiveMessage?.Invoke(path, sessionId, "RECV", req.ToString());
+				string reqText = req.ToString();
+				LogManager.LogInfo(String.Format("cls_websocket_Handler : /{0} {1} {2}", path, sessionId, reqText));
+				ReceiveMessage?.Invoke(path, sessionId, "RECV", reqText);
 
 				res = (path == "CreditProcess") ? (object)CreditProcess(req) : Run(path, req);
 			}
@@ -203,8 +204,9 @@ namespace brasaZo
 					: new cls_websocket_Response { ver = req?.ver, req_id = req?.req_id, result = "N", result_msg = errMessage };
 			}
 
-			LogManager.LogInfo(String.Format("cls_websocket_Handler : /{0} {1} {2}", path, sessionId, res.ToString()));
-			SendMessage?.Invoke(path, sessionId, "SEND", res.ToString());
+			string resText = res.ToString();
+			LogManager.LogInfo(String.Format("cls_websocket_Handler : /{0} {1} {2}", path, sessionId, resText));
+			SendMessage?.Invoke(path, sessionId, "SEND", resText);
 			return JsonConvert.SerializeObject(res);
 		}
 
