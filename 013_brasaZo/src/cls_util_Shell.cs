@@ -110,7 +110,7 @@ namespace brasaZo
                 info.FileName = path;
                 info.Arguments = param;
                 info.WorkingDirectory = Path.GetDirectoryName(path);
-                Process.Start(info);
+                Process.Start(info)?.Dispose();
                 r = true;
                 r_msg = string.Empty;
             }
@@ -411,12 +411,16 @@ namespace brasaZo
                     }
                     else
                     {
-                        File.Delete(dest_file_path);
+                        // 덮어쓰기: 복사한 뒤 원본 삭제 (실패해도 기존 파일이 지워지지 않도록)
+                        File.Copy(source_file_path, dest_file_path, true);
+                        File.Delete(source_file_path);
                     }
                 }
-
-                // 파일 이동하기
-                File.Move(source_file_path, dest_file_path);
+                else
+                {
+                    // 파일 이동하기
+                    File.Move(source_file_path, dest_file_path);
+                }
 
                 r = true;
                 r_msg = string.Empty;
