@@ -532,6 +532,7 @@ namespace brasaZo
 				WindowStyle = ProcessWindowStyle.Hidden
 			});
 			process.WaitForExit();
+			process.Dispose();
 		}
 
         /// <summary>
