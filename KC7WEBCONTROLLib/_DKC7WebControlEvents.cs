@@ -11,7 +11,7 @@ namespace KC7WEBCONTROLLib
   [ComImport()]
   [Guid("ECB22D97-3A0E-48B6-AB18-21E474C597C3")]
   [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-  [TypeLibType(((short)(4096)))]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable)]
   public interface _DKC7WebControlEvents
   {
     

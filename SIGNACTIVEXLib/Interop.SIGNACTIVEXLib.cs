@@ -76,7 +76,7 @@ namespace SIGNACTIVEXLib
     /// Each member is bound by its DispId rather than by name or position, so a DispId must match
     /// the control's type library or the call reaches the wrong method.
     /// </summary>
-    [ComImport, Guid("B3EE583E-01F0-422F-8D8C-475D414FADF6"), TypeLibType(((short)(34))), ClassInterface(((short)(0))), ComSourceInterfaces("SIGNACTIVEXLib._DSignActiveXEvents\0\0")]
+    [ComImport, Guid("B3EE583E-01F0-422F-8D8C-475D414FADF6"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("SIGNACTIVEXLib._DSignActiveXEvents\0\0")]
     public class SignActiveXClass : _DSignActiveX, SignActiveX, _DSignActiveXEvents_Event
     {
         
