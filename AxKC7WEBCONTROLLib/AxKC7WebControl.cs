@@ -512,7 +512,7 @@ namespace AxKC7WEBCONTROLLib
                 // to the caller.
                 this.cookie = new ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(KC7WEBCONTROLLib._DKC7WebControlEvents));
             }
-            catch (System.Exception e) {
+            catch (System.Exception) {
             }
         }
         
@@ -523,7 +523,7 @@ namespace AxKC7WEBCONTROLLib
                 // null and this call throws, which the empty catch absorbs.
                 this.cookie.Disconnect();
             }
-            catch (System.Exception e) {
+            catch (System.Exception) {
             }
         }
         
@@ -535,7 +535,7 @@ namespace AxKC7WEBCONTROLLib
                 // this class then throws InvalidActiveXStateException.
                 this.ocx = ((KC7WEBCONTROLLib._DKC7WebControl)(this.GetOcx()));
             }
-            catch (System.Exception e) {
+            catch (System.Exception) {
             }
         }
         

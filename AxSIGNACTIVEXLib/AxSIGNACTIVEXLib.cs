@@ -482,7 +482,7 @@ namespace AxSIGNACTIVEXLib
                 cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster,
                     typeof(SIGNACTIVEXLib._DSignActiveXEvents));
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }
@@ -501,7 +501,7 @@ namespace AxSIGNACTIVEXLib
                 // the control never throws from this step.
                 cookie.Disconnect();
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }
@@ -516,7 +516,7 @@ namespace AxSIGNACTIVEXLib
                 // InvalidActiveXStateException instead of failing here.
                 this.ocx = (SIGNACTIVEXLib._DSignActiveX)this.GetOcx();
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }

@@ -15,13 +15,11 @@ namespace BelriTix
 
 		private void Init()
 			{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			// The 16 bytes are the event interface ID, in Guid's byte-array layout with the first
 			// three fields little-endian.
 			var g = new System.Guid(new byte[] { 123, 148, 94, 160, 242, 233, 164, 72, 130, 51, 83, 221, 227, 78, 122, 216 });
 			// Throws a COMException if the control has no connection point for this ID.
-			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 			}
 

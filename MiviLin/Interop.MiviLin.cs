@@ -25,15 +25,12 @@ namespace MiviLin
     {
         void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-
             // The bytes follow the Guid(byte[]) layout, so the first three fields are read
             // little-endian.
             Guid g = new Guid(new byte[16] {
                 22, 7, 203, 201, 247, 80, 1, 73, 179, 214, 205, 167, 38, 160, 107, 188 });
             // A control that lacks this connection point raises a COMException here.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }  //Init
 

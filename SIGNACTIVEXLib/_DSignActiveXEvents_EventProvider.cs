@@ -15,12 +15,9 @@ namespace SIGNACTIVEXLib
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCPLocal_ = null;
 			Guid CLSID_GUID_1_ = new Guid(new byte[]{70, 121, 81, 18, 8, 191, 156, 74, 175, 190, 199, 189, 196, 7, 185, 198});
-			m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_GUID_1_, out pCPLocal_);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCPLocal_;
+			m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_GUID_1_, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
-			return;
 		}
 
 		public void add_EventSignButton(_DSignActiveXEvents_EventSignButtonEventHandler eventDelegate)

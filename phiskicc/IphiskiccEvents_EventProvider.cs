@@ -29,7 +29,6 @@ namespace phiskicc
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Interface id of the event source, given in the Guid byte-array layout. It must match
             // the events interface the container exposes.
             System.Guid g = new System.Guid(new byte[] {
@@ -51,8 +50,7 @@ namespace phiskicc
                         41});
             // If the container has no connection point for this id, the failing HRESULT surfaces
             // as an exception and neither field is set.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             // A new, empty list, because any earlier one was dropped when the last sink was
             // removed.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
