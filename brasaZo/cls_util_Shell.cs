@@ -30,7 +30,7 @@ namespace brasaZo
                 }
                 else
                 {
-                    l_overwrite = (overwrite.ToUpper() == "Y" ? true : false);
+                    l_overwrite = (overwrite.ToUpper() == "Y");
                 }
 
                 if (File.Exists(path))
@@ -269,7 +269,7 @@ namespace brasaZo
                 }
                 else
                 {
-                    l_auto_create = (auto_create.ToUpper() == "Y" ? true : false);
+                    l_auto_create = (auto_create.ToUpper() == "Y");
                 }
 
                 // 파일 존재하는지 체크
@@ -329,7 +329,7 @@ namespace brasaZo
                 }
 
                 // 파일 복사하기
-                File.Copy(source_file_path, dest_file_path, (overwrite.ToUpper() == "Y" ? true : false));
+                File.Copy(source_file_path, dest_file_path, overwrite.ToUpper() == "Y");
 
                 r = true;
                 r_msg = string.Empty;

@@ -835,13 +835,13 @@ namespace brasaZo
 				td.Settings.MultipleInstances = TaskInstancesPolicy.IgnoreNew;             // 병렬로 실행되면 실행 중인 경우 동작
 
 				//다중 트리거
-				DailyTrigger dt = (DailyTrigger)td.Triggers.Add(new DailyTrigger(1));       //날짜별로 한번씩
+				DailyTrigger dt = td.Triggers.Add(new DailyTrigger(1));                     //날짜별로 한번씩
 				// First run is one minute after registration, then it repeats every 60 seconds
 				// each day; the logon trigger below also starts it.
 				dt.StartBoundary = DateTime.Now.AddMinutes(1);                              //1분 후  시작
 				dt.Repetition.Interval = TimeSpan.FromSeconds(60);                          //1분마다 반복
 				
-				LogonTrigger lt = (LogonTrigger)td.Triggers.Add(new LogonTrigger());						// 로그온 트리거 추가
+				td.Triggers.Add(new LogonTrigger());										// 로그온 트리거 추가
 
 				td.Actions.Add(new ExecAction(AppFullPath));								// 작업수행 프로그램 전체경로 입력
 
