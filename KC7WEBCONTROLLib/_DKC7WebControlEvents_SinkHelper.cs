@@ -34,27 +34,27 @@ namespace KC7WEBCONTROLLib
         /// Runs on whatever thread the control raises the event on, so handlers must marshal to the
         /// UI thread themselves.
         /// </summary>
-        public void EventSignButton(short button)
+        public void EventSignButton(short nCh)
         {
             if (m_EventSignButtonDelegate != null)
             {
-                m_EventSignButtonDelegate(button);
+                m_EventSignButtonDelegate(nCh);
             }
         }
 
-        public void EventPinpad(short result, string value)
+        public void EventPinpad(short nType, string sData)
         {
             if (m_EventPinpadDelegate != null)
             {
-                m_EventPinpadDelegate(result, value);
+                m_EventPinpadDelegate(nType, sData);
             }
         }
 
-        public void EventPadStatus(short status)
+        public void EventPadStatus(short nCh)
         {
             if (m_EventPadStatusDelegate != null)
             {
-                m_EventPadStatusDelegate(status);
+                m_EventPadStatusDelegate(nCh);
             }
         }
     }

@@ -28,11 +28,11 @@ namespace SIGNACTIVEXLib
         /// <summary>
         /// The button code is passed through unchanged; this sink gives it no meaning of its own.
         /// </summary>
-        public void EventSignButton(short a)
+        public void EventSignButton(short nCh)
         {
             if ((this.m_EventSignButtonDelegate != null))
             {
-                this.m_EventSignButtonDelegate(a);
+                this.m_EventSignButtonDelegate(nCh);
                 return;
             }
         }
@@ -41,20 +41,20 @@ namespace SIGNACTIVEXLib
         /// Both the keypad code and the string arrive as the control sent them, so a null string is
         /// possible and has to be handled by the receiving delegate.
         /// </summary>
-        public void EventPinpad(short a, string b)
+        public void EventPinpad(short nType, string sData)
         {
             if ((this.m_EventPinpadDelegate != null))
             {
-                this.m_EventPinpadDelegate(a, b);
+                this.m_EventPinpadDelegate(nType, sData);
                 return;
             }
         }
         
-        public void EventPadStatus(short a)
+        public void EventPadStatus(short nCh)
         {
             if ((this.m_EventPadStatusDelegate != null))
             {
-                this.m_EventPadStatusDelegate(a);
+                this.m_EventPadStatusDelegate(nCh);
                 return;
             }
         }

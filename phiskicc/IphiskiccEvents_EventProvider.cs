@@ -57,10 +57,10 @@ namespace phiskicc
         }
         
         /// <summary>
-        /// Subscribes Param1 by advising a new sink on the shared connection point. Example: with
-        /// one OnClick and one OnRcvData handler, the list holds two sinks with two cookies.
+        /// Subscribes eventDelegate by advising a new sink on the shared connection point. Example:
+        /// with one OnClick and one OnRcvData handler, the list holds two sinks with two cookies.
         /// </summary>
-        public void add_OnRcvData(phiskicc.IphiskiccEvents_OnRcvDataEventHandler Param1)
+        public void add_OnRcvData(phiskicc.IphiskiccEvents_OnRcvDataEventHandler eventDelegate)
         {
             // Adds and removes are serialized on this instance, so m_ConnectionPoint and
             // m_aEventSinkHelpers change together.
@@ -83,16 +83,16 @@ namespace phiskicc
                 // The cookie is kept on the sink because remove_OnRcvData needs it to call
                 // Unadvise.
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnRcvDataDelegate = Param1;
+                pSink.m_OnRcvDataDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
         
         /// <summary>
-        /// Unsubscribes the first sink whose OnRcvData delegate equals Param1, and tears down the
-        /// connection point when no sinks remain.
+        /// Unsubscribes the first sink whose OnRcvData delegate equals eventDelegate, and tears
+        /// down the connection point when no sinks remain.
         /// </summary>
-        public void remove_OnRcvData(phiskicc.IphiskiccEvents_OnRcvDataEventHandler Param1)
+        public void remove_OnRcvData(phiskicc.IphiskiccEvents_OnRcvDataEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -110,7 +110,7 @@ namespace phiskicc
                         // Only sinks created by add_OnRcvData carry this delegate. Sinks for the
                         // other events leave it null and are skipped.
                         if (((pSinkHelper.m_OnRcvDataDelegate != null) 
-                                    && pSinkHelper.m_OnRcvDataDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnRcvDataDelegate.Equals(eventDelegate)))
                         {
                             // Only the first matching sink is removed, so a handler added twice
                             // needs two removes. Breaking straight after RemoveAt keeps the stale
@@ -143,7 +143,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnMessageDelegate is set on the new sink.
         /// </summary>
-        public void add_OnMessage(phiskicc.IphiskiccEvents_OnMessageEventHandler Param1)
+        public void add_OnMessage(phiskicc.IphiskiccEvents_OnMessageEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -156,7 +156,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnMessageDelegate = Param1;
+                pSink.m_OnMessageDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -164,7 +164,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnMessageDelegate.
         /// </summary>
-        public void remove_OnMessage(phiskicc.IphiskiccEvents_OnMessageEventHandler Param1)
+        public void remove_OnMessage(phiskicc.IphiskiccEvents_OnMessageEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -178,7 +178,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnMessageDelegate != null) 
-                                    && pSinkHelper.m_OnMessageDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnMessageDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
@@ -199,7 +199,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnDebugDelegate is set on the new sink.
         /// </summary>
-        public void add_OnDebug(phiskicc.IphiskiccEvents_OnDebugEventHandler Param1)
+        public void add_OnDebug(phiskicc.IphiskiccEvents_OnDebugEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -212,7 +212,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnDebugDelegate = Param1;
+                pSink.m_OnDebugDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -220,7 +220,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnDebugDelegate.
         /// </summary>
-        public void remove_OnDebug(phiskicc.IphiskiccEvents_OnDebugEventHandler Param1)
+        public void remove_OnDebug(phiskicc.IphiskiccEvents_OnDebugEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -234,7 +234,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnDebugDelegate != null) 
-                                    && pSinkHelper.m_OnDebugDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnDebugDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
@@ -255,7 +255,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnCreateDelegate is set on the new sink.
         /// </summary>
-        public void add_OnCreate(phiskicc.IphiskiccEvents_OnCreateEventHandler Param1)
+        public void add_OnCreate(phiskicc.IphiskiccEvents_OnCreateEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -268,7 +268,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnCreateDelegate = Param1;
+                pSink.m_OnCreateDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -276,7 +276,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnCreateDelegate.
         /// </summary>
-        public void remove_OnCreate(phiskicc.IphiskiccEvents_OnCreateEventHandler Param1)
+        public void remove_OnCreate(phiskicc.IphiskiccEvents_OnCreateEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -290,7 +290,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnCreateDelegate != null) 
-                                    && pSinkHelper.m_OnCreateDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnCreateDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
@@ -311,7 +311,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnDestroyDelegate is set on the new sink.
         /// </summary>
-        public void add_OnDestroy(phiskicc.IphiskiccEvents_OnDestroyEventHandler Param1)
+        public void add_OnDestroy(phiskicc.IphiskiccEvents_OnDestroyEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -324,7 +324,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnDestroyDelegate = Param1;
+                pSink.m_OnDestroyDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -332,7 +332,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnDestroyDelegate.
         /// </summary>
-        public void remove_OnDestroy(phiskicc.IphiskiccEvents_OnDestroyEventHandler Param1)
+        public void remove_OnDestroy(phiskicc.IphiskiccEvents_OnDestroyEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -346,7 +346,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnDestroyDelegate != null) 
-                                    && pSinkHelper.m_OnDestroyDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnDestroyDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
@@ -367,7 +367,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnCanResizeDelegate is set on the new sink.
         /// </summary>
-        public void add_OnCanResize(phiskicc.IphiskiccEvents_OnCanResizeEventHandler Param1)
+        public void add_OnCanResize(phiskicc.IphiskiccEvents_OnCanResizeEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -380,7 +380,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnCanResizeDelegate = Param1;
+                pSink.m_OnCanResizeDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -388,7 +388,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnCanResizeDelegate.
         /// </summary>
-        public void remove_OnCanResize(phiskicc.IphiskiccEvents_OnCanResizeEventHandler Param1)
+        public void remove_OnCanResize(phiskicc.IphiskiccEvents_OnCanResizeEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -402,7 +402,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnCanResizeDelegate != null) 
-                                    && pSinkHelper.m_OnCanResizeDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnCanResizeDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
@@ -423,7 +423,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnClickDelegate is set on the new sink.
         /// </summary>
-        public void add_OnClick(phiskicc.IphiskiccEvents_OnClickEventHandler Param1)
+        public void add_OnClick(phiskicc.IphiskiccEvents_OnClickEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -436,7 +436,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnClickDelegate = Param1;
+                pSink.m_OnClickDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -444,7 +444,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnClickDelegate.
         /// </summary>
-        public void remove_OnClick(phiskicc.IphiskiccEvents_OnClickEventHandler Param1)
+        public void remove_OnClick(phiskicc.IphiskiccEvents_OnClickEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -458,7 +458,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnClickDelegate != null) 
-                                    && pSinkHelper.m_OnClickDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnClickDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
@@ -479,7 +479,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnConstrainedResizeDelegate is set on the new sink.
         /// </summary>
-        public void add_OnConstrainedResize(phiskicc.IphiskiccEvents_OnConstrainedResizeEventHandler Param1)
+        public void add_OnConstrainedResize(phiskicc.IphiskiccEvents_OnConstrainedResizeEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -492,7 +492,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnConstrainedResizeDelegate = Param1;
+                pSink.m_OnConstrainedResizeDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -500,7 +500,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnConstrainedResizeDelegate.
         /// </summary>
-        public void remove_OnConstrainedResize(phiskicc.IphiskiccEvents_OnConstrainedResizeEventHandler Param1)
+        public void remove_OnConstrainedResize(phiskicc.IphiskiccEvents_OnConstrainedResizeEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -514,7 +514,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnConstrainedResizeDelegate != null) 
-                                    && pSinkHelper.m_OnConstrainedResizeDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnConstrainedResizeDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
@@ -535,7 +535,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnDblClickDelegate is set on the new sink.
         /// </summary>
-        public void add_OnDblClick(phiskicc.IphiskiccEvents_OnDblClickEventHandler Param1)
+        public void add_OnDblClick(phiskicc.IphiskiccEvents_OnDblClickEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -548,7 +548,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnDblClickDelegate = Param1;
+                pSink.m_OnDblClickDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -556,7 +556,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnDblClickDelegate.
         /// </summary>
-        public void remove_OnDblClick(phiskicc.IphiskiccEvents_OnDblClickEventHandler Param1)
+        public void remove_OnDblClick(phiskicc.IphiskiccEvents_OnDblClickEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -570,7 +570,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnDblClickDelegate != null) 
-                                    && pSinkHelper.m_OnDblClickDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnDblClickDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
@@ -591,7 +591,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as add_OnRcvData; only m_OnResizeDelegate is set on the new sink.
         /// </summary>
-        public void add_OnResize(phiskicc.IphiskiccEvents_OnResizeEventHandler Param1)
+        public void add_OnResize(phiskicc.IphiskiccEvents_OnResizeEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -604,7 +604,7 @@ namespace phiskicc
                 pSink = new phiskicc.IphiskiccEvents_SinkHelper();
                 m_ConnectionPoint.Advise(pSink, out cookie);
                 pSink.m_dwCookie = cookie;
-                pSink.m_OnResizeDelegate = Param1;
+                pSink.m_OnResizeDelegate = eventDelegate;
                 m_aEventSinkHelpers.Add(pSink);
             }
         }
@@ -612,7 +612,7 @@ namespace phiskicc
         /// <summary>
         /// Same steps as remove_OnRcvData, matching on m_OnResizeDelegate.
         /// </summary>
-        public void remove_OnResize(phiskicc.IphiskiccEvents_OnResizeEventHandler Param1)
+        public void remove_OnResize(phiskicc.IphiskiccEvents_OnResizeEventHandler eventDelegate)
         {
             lock (this)
             {
@@ -626,7 +626,7 @@ namespace phiskicc
                     {
                         phiskicc.IphiskiccEvents_SinkHelper pSinkHelper = ((phiskicc.IphiskiccEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                         if (((pSinkHelper.m_OnResizeDelegate != null) 
-                                    && pSinkHelper.m_OnResizeDelegate.Equals(Param1)))
+                                    && pSinkHelper.m_OnResizeDelegate.Equals(eventDelegate)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
