@@ -17,10 +17,10 @@ namespace brasaZo
 		[STAThread]
 		static void Main()
 		{
-			bool newMutexRequested = false;
-			s_mutex = new System.Threading.Mutex(true, "brasaZo", out newMutexRequested);
+			bool createdNew = false;
+			s_mutex = new System.Threading.Mutex(true, "brasaZo", out createdNew);
 			// Another instance already owns the mutex, so this one exits without showing anything.
-			if (!newMutexRequested)
+			if (!createdNew)
 			{
 				return;
 			}

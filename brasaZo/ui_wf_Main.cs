@@ -21,12 +21,12 @@ namespace brasaZo
     public class ui_wf_Main : Form
 	{
 		#region 상수 정의
-		private const string TASK_NAME_SUFFIX = "brasaZo";
+		private const string TASK_NAME_PREFIX = "brasaZo";
 		/// <summary>
-		/// Evaluates to "brasaZo_1.0". Because it contains TASK_NAME_SUFFIX, DeleteOldTask also
+		/// Evaluates to "brasaZo_1.0". Because it contains TASK_NAME_PREFIX, DeleteOldTask also
 		/// matches the current task, and the Load handler then registers it again.
 		/// </summary>
-		private const string TASK_NAME = TASK_NAME_SUFFIX + "_1.0";
+		private const string TASK_NAME = TASK_NAME_PREFIX + "_1.0";
 		#endregion
 
 		#region 변수 선언
@@ -747,7 +747,7 @@ namespace brasaZo
 				// changed while it is being enumerated.
 				foreach (Microsoft.Win32.TaskScheduler.Task task in TaskService.Instance.RootFolder.SubFolders[taskFolderName].Tasks)
 				{
-					if (task.Name.Contains(TASK_NAME_SUFFIX))
+					if (task.Name.Contains(TASK_NAME_PREFIX))
 					{
 						deleteTaskList.Add(task.Name);
 					}
